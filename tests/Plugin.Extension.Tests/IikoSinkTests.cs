@@ -15,7 +15,7 @@ namespace Plugin.Extension.Tests
             Console.SetOut(output);
             try
             {
-                log(new LoggerConfiguration().MinimumLevel.Verbose().WriteTo.IikoSink(formatProvider).CreateLogger());
+                log(new LoggerConfiguration().WriteTo.IikoSink(formatProvider).CreateLogger());
             }
             finally
             {
